@@ -27,4 +27,6 @@ public class _DSyntaxEditEvents_TextChangedEvent
         this.nActions = nActions;
     }
 }
+
+public delegate void _DSyntaxEditEvents_TextChangedEventHandler(object sender, _DSyntaxEditEvents_TextChangedEvent e);
 }
