@@ -80,7 +80,11 @@ namespace XtremeSyntaxEdit
         public string Text
         {
             get { return string.Join("\r\n", rows); }
-            set { Change(1, Split(value).Length, () => { rows = Split(value).ToList(); MoveCaret(1, 1); }); }
+            set
+            {
+                string[] parts = Split(value);
+                Change(1, parts.Length, () => { rows = parts.ToList(); MoveCaret(1, 1); });
+            }
         }
 
         public int RowsCount { get { return rows.Count; } }
@@ -110,8 +114,8 @@ namespace XtremeSyntaxEdit
         }
 
         public int FindReplaceDialogVisible { get { return findReplaceDialog ? 1 : 0; } }
-        public bool CanCut { get { return Editable && SelectedText.Length > 0; } }
-        public bool CanCopy { get { return SelectedText.Length > 0; } }
+        public bool CanCut { get { return Editable && HasSelection; } }
+        public bool CanCopy { get { return HasSelection; } }
         public bool CanPaste { get { return Editable && clipboard != null; } }
         public bool CanUndo { get { return Editable && undo.Count > 0; } }
         public bool CanRedo { get { return Editable && redo.Count > 0; } }
@@ -185,8 +189,8 @@ namespace XtremeSyntaxEdit
             }).ToList();
             if (count == 0)
                 return 0;
-            string text = string.Join("\r\n", replaced);
-            return Change(1, Split(text).Length, () => { rows = Split(text).ToList(); MoveCaret(row, col); }) ? count : 0;
+            string[] parts = Split(string.Join("\r\n", replaced));
+            return Change(1, parts.Length, () => { rows = parts.ToList(); MoveCaret(row, col); }) ? count : 0;
         }
 
         public void Cut()
@@ -328,6 +332,8 @@ namespace XtremeSyntaxEdit
         }
 
         private bool Editable { get { return !ReadOnly && !ViewOnly; } }
+
+        private bool HasSelection { get { return anchorRow != row || anchorCol != col; } }
 
         private string SelectedText
         {
