@@ -930,16 +930,14 @@ namespace AxXtremeSyntaxEdit
         {
             if ((ocx == null))
                 throw new AxHost.InvalidActiveXStateException("get_RowTextLength", AxHost.ActiveXInvokeKind.MethodInvoke);
-            int retVal = ocx.get_RowTextLength(nRow);
-            return retVal;
+            return ocx.get_RowTextLength(nRow);
         }
         
         public virtual string get_RowText(int nRow)
         {
             if ((ocx == null))
                 throw new AxHost.InvalidActiveXStateException("get_RowText", AxHost.ActiveXInvokeKind.MethodInvoke);
-            string retVal = ocx.get_RowText(nRow);
-            return retVal;
+            return ocx.get_RowText(nRow);
         }
         
         public virtual void set_RowText(int nRow, string param0)
@@ -1013,8 +1011,7 @@ namespace AxXtremeSyntaxEdit
         {
             if ((ocx == null))
                 throw new AxHost.InvalidActiveXStateException("RowColCodeFromPoint", AxHost.ActiveXInvokeKind.MethodInvoke);
-            bool retVal = ocx.RowColCodeFromPoint(x, y, ref row, ref col);
-            return retVal;
+            return ocx.RowColCodeFromPoint(x, y, ref row, ref col);
         }
         
         /// <summary>
@@ -1025,16 +1022,14 @@ namespace AxXtremeSyntaxEdit
         {
             if ((ocx == null))
                 throw new AxHost.InvalidActiveXStateException("Find", AxHost.ActiveXInvokeKind.MethodInvoke);
-            bool retVal = ocx.Find(szText, bMatchWholeWord, bMatchCase, bSearchDown, bRedraw, nStartRow, nStartCol);
-            return retVal;
+            return ocx.Find(szText, bMatchWholeWord, bMatchCase, bSearchDown, bRedraw, nStartRow, nStartCol);
         }
         
         public virtual bool ReplaceSel(string szNewText)
         {
             if ((ocx == null))
                 throw new AxHost.InvalidActiveXStateException("ReplaceSel", AxHost.ActiveXInvokeKind.MethodInvoke);
-            bool retVal = ocx.ReplaceSel(szNewText);
-            return retVal;
+            return ocx.ReplaceSel(szNewText);
         }
         
         /// <summary>
@@ -1044,8 +1039,7 @@ namespace AxXtremeSyntaxEdit
         {
             if ((ocx == null))
                 throw new AxHost.InvalidActiveXStateException("ReplaceAll", AxHost.ActiveXInvokeKind.MethodInvoke);
-            int retVal = ocx.ReplaceAll(szFindText, szReplaceText, bMatchWholeWord, bMatchCase);
-            return retVal;
+            return ocx.ReplaceAll(szFindText, szReplaceText, bMatchWholeWord, bMatchCase);
         }
         
         public virtual void SetScrollBars(int hScrollBar, int vScrollBar)
