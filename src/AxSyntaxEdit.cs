@@ -940,11 +940,11 @@ namespace AxXtremeSyntaxEdit
             return ocx.get_RowText(nRow);
         }
         
-        public virtual void set_RowText(int nRow, string param0)
+        public virtual void set_RowText(int nRow, string strText)
         {
             if ((ocx == null))
                 throw new AxHost.InvalidActiveXStateException("set_RowText", AxHost.ActiveXInvokeKind.MethodInvoke);
-            ocx.set_RowText(nRow, param0);
+            ocx.set_RowText(nRow, strText);
         }
         
         public virtual void InsertRow(int nRow, string strText)

@@ -124,9 +124,9 @@ namespace XtremeSyntaxEdit
 
         public int get_RowTextLength(int nRow) { return rows[nRow - 1].Length; }
 
-        public void set_RowText(int nRow, string param0)
+        public void set_RowText(int nRow, string strText)
         {
-            Change(nRow, nRow + Split(param0).Length - 1, () => Replace(nRow, 1, nRow, rows[nRow - 1].Length + 1, param0));
+            Change(nRow, nRow + Split(strText).Length - 1, () => Replace(nRow, 1, nRow, rows[nRow - 1].Length + 1, strText));
         }
 
         // The new row goes before nRow; RowsCount + 1 appends it.

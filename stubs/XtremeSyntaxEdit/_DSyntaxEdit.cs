@@ -64,7 +64,7 @@ namespace XtremeSyntaxEdit
         // The indexed RowText property, as the methods the wrapper calls.
         int get_RowTextLength(int nRow);
         string get_RowText(int nRow);
-        void set_RowText(int nRow, string param0);
+        void set_RowText(int nRow, string strText);
         void InsertRow(int nRow, string strText);
         void RemoveRow(int nRow);
         void SelectAll();
